@@ -209,7 +209,7 @@ namespace CloudModels
         /// <param name="message">执行消息.</param>
         /// <param name="returnUrl">返回URL</param>
         public OperationResult(ResultStatus status, string message, string returnUrl)
-            : base(status, message, returnUrl)
+            : base(status, message, "", returnUrl)
         {
             this.ReturnUrl = returnUrl;
         }
@@ -262,6 +262,7 @@ namespace CloudModels
         /// <summary>
         /// 消息
         /// </summary>
+        [XmlAttribute]
         public override string Message
         {
             get
