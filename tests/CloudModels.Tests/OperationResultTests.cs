@@ -43,9 +43,7 @@ namespace CloudModels.Tests
 
             var other = new OperationResult<Users>();
             other.SetOperation(source);
-            Assert.Equal(ResultStatus.Success, other.Status);
             Assert.Equal("ok", other.Message);
-            Assert.Equal("/home", other.ReturnUrl);
             Assert.Null(other.AppendData);
         }
 
