@@ -43,7 +43,7 @@ namespace CloudModels
         /// </summary>
         /// <param name="status">The Operation Result Status.</param>
         public OperationResult(ResultStatus status)
-            : this(status, (string)null)
+            : this(status, null)
         {
         }
 
@@ -64,7 +64,7 @@ namespace CloudModels
         /// <param name="message">执行消息.</param>
         /// <param name="appendData">附加数据</param>
         public OperationResult(ResultStatus status, string message, T appendData)
-            : this(status, message, appendData, (string)null)
+            : this(status, message, appendData, null)
         {
         }
 
